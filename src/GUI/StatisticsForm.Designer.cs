@@ -1,4 +1,3 @@
-using CapstoneProject.Grid;
 using System;
 using System.Timers;
 using System.Drawing;
@@ -6,8 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Forms;
-using CapstoneProject.Organisms;
-using CapstoneProject.Exceptions;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Linq;
 
