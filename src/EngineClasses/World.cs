@@ -223,7 +223,7 @@ namespace CapstoneProject.EngineClasses
 			if (cell.X == 0)
 			{
 				adjcellsLeft = cell.X;
-				adjcellsRight = cell.X + 1;
+				adjcellsRight = Math.Min(cell.X + 1, length - 1);//a world one cell wide has no cell to the right
 			}
 			//if on right edge
 			else if (cell.X == length - 1)
@@ -242,7 +242,7 @@ namespace CapstoneProject.EngineClasses
 			if (cell.Y == 0)
 			{
 				adjcellsUp = cell.Y;
-				adjcellsDown = cell.Y + 1;
+				adjcellsDown = Math.Min(cell.Y + 1, height - 1);//a world one cell high has no cell below
 			}
 			//bottom edge
 			else if (cell.Y == height - 1)
@@ -278,7 +278,7 @@ namespace CapstoneProject.EngineClasses
 			if (cell.X == 0)
 			{
 				adjcellsLeft = cell.X;
-				adjcellsRight = cell.X + 1;
+				adjcellsRight = Math.Min(cell.X + 1, length - 1);//a world one cell wide has no cell to the right
 			}
 			//if on right edge
 			else if (cell.X == length - 1)
@@ -297,7 +297,7 @@ namespace CapstoneProject.EngineClasses
 			if (cell.Y == 0)
 			{
 				adjcellsUp = cell.Y;
-				adjcellsDown = cell.Y + 1;
+				adjcellsDown = Math.Min(cell.Y + 1, height - 1);//a world one cell high has no cell below
 			}
 			//bottom edge
 			else if (cell.Y == height - 1)
