@@ -97,6 +97,12 @@ namespace CapstoneProject.GUI
 					timestep = 0;
 				}
 			}
+			catch(OverflowException)
+			{
+				//a number past an int's range is past the bound on its side
+				timeStepTextBox.BackColor = Color.White;
+				timestep = statedTimestep.Trim().StartsWith("-") ? 0 : 100;
+			}
 			//bound the timestep
 			if (timestep < 0)
 				timestep = 0;

@@ -82,6 +82,10 @@ namespace CapstoneProject.Tests
             Assert.Equal(6, Engine.Timestep);
             RunSteps("150");
             Assert.Equal(106, Engine.Timestep);
+            RunSteps("99999999999");
+            Assert.Equal(206, Engine.Timestep);
+            RunSteps("-99999999999");
+            Assert.Equal(206, Engine.Timestep);
         }
 
         [Fact]
