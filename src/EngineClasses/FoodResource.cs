@@ -28,7 +28,7 @@ namespace CapstoneProject.EngineClasses
             this.energy = energy;
             this.handleTime = handleTime;
             this.maxValue = maxValue;
-            this.growthRate = Convert.ToInt64(Math.Pow(Math.E, growthRate));
+            this.growthRate = (float)Math.Pow(Math.E, growthRate);
             this.viableValue = viableValue;
             currentValue = maxValue;
         }
@@ -71,7 +71,7 @@ namespace CapstoneProject.EngineClasses
                 return temp;
             float maxUnits = Math.Min(currentValue, timeAvail / (searchTime + handleTime));//beta value - number of units / 10 minutes
             float maxHandlingUnits = energyNeeded / NAR / handleTime;
-            float unitsHandled = Math.Min(maxUnits, maxHandlingUnits);
+            float unitsHandled = Math.Max(0, Math.Min(maxUnits, maxHandlingUnits));//a negative NAR gains nothing, so nothing is taken
 
             temp[0] = NAR * (searchTime + handleTime) * unitsHandled;
             temp[1] = (searchTime + handleTime) * unitsHandled;

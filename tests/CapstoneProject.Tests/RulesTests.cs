@@ -174,6 +174,22 @@ namespace CapstoneProject.Tests
         }
 
         [Fact]
+        public void ForagingAtALossTakesNothing()
+        {
+            // A unit of a full stock takes 1 / 0.14 to find and 235 to handle. The 3 units left
+            // cost more to find than they give, so the band takes none.
+            Habitat lush = new World(1, 1, 0, 0).Habitats[0];
+            Prey scarce = new Prey(lush);
+            scarce.calculateNAR();
+            scarce.calculateEnergy(float.MaxValue, (1 / 0.14f + 235) * (lush.MaxPrey - 3));
+            scarce.calculateNAR();
+            float left = scarce.CurrentValue;
+            Assert.True(left > 0 && scarce.ResourceNAR < 0);
+            Assert.Equal(new float[] { 0, 0 }, scarce.calculateEnergy(1000000, float.MaxValue));
+            Assert.Equal(left, scarce.CurrentValue);
+        }
+
+        [Fact]
         public void FarmingFillsUpEachYearAndKeepsItsNar()
         {
             Farming farm = new Farming(new World(1, 1, 0, 0).Habitats[1]);
