@@ -12,21 +12,21 @@ namespace CapstoneProject.EngineClasses
         public Farming(Habitat habitat)
             : base(3390, 120, habitat.MaxFarm, 0, 0)
         {
-            maxValue = (float)(habitat.MaxBarley / 300 / 600 * 100 * 4500);
+            maxValue = habitat.MaxBarley / 300 / 600 * 100 * 4500;
             // farmTime is built from maxValue, so maxValue must be set on the line before it.
-            farmTime = (float)(1 / (2 * (habitat.MaxBarley / 300 + maxValue)) * 365 + 120);
+            farmTime = 1 / (2 * (habitat.MaxBarley / 300 + maxValue)) * 365 + 120;
 
-            staticNAR = 3390 / farmTime - 12;
+            staticNAR = energy / farmTime - 12;
         }
-        public void calculateNAR()
+        public new void calculateNAR()
         {
             NAR = staticNAR;
         }
-        public void grow()
+        public new void grow()
         {
             currentValue = maxValue;
         }
-        public float[] calculateEnergy(float energyNeeded, float timeAvail)
+        public new float[] calculateEnergy(float energyNeeded, float timeAvail)
         {
             float[] values = new float[2];
             // Units drawn are capped both by what remains and by how many farmTime-sized blocks
