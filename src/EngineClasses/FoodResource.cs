@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace CapstoneProject.EngineClasses
 {
@@ -58,9 +57,7 @@ namespace CapstoneProject.EngineClasses
         public void calculateNAR()
         {
             calculateSearchTime();
-            float nar = energy / (searchTime + handleTime) - (searchTime / (searchTime + handleTime)) * searchCost - (handleTime / (searchTime + handleTime)) * handleCost;
-
-            NAR = nar;
+            NAR = energy / (searchTime + handleTime) - (searchTime / (searchTime + handleTime)) * searchCost - (handleTime / (searchTime + handleTime)) * handleCost;
         }
 
         //band grabs the resource from the cell it is on and returns the energy gained and the time spent
