@@ -215,7 +215,7 @@ namespace CapstoneProject.GUI
 			this.Name = "GridGUIForm";
 			this.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.Text = "Form1";
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.GridGUIForm_Load);
 			this.panel1.ResumeLayout(false);
 			this.panel1.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.trackBar1)).EndInit();

@@ -12,7 +12,7 @@ namespace CapstoneProject.GUI
 	public partial class GridGUIForm : Form
 	{
 		//used to hold world engine
-		CapstoneProject.EngineClasses.Engine engine;
+		Engine engine;
 
 		//grid containing all drawn panels and references
 		Grid grid;
@@ -44,7 +44,7 @@ namespace CapstoneProject.GUI
 			displayWorldData();
 		}
 
-		private void Form1_Load(object sender, EventArgs e)
+		private void GridGUIForm_Load(object sender, EventArgs e)
 		{
 
 		}
@@ -151,7 +151,7 @@ namespace CapstoneProject.GUI
 		}
 
 		//run one time step and redraw
-        private void updateGrid()
+        private void runTimeStep()
 		{
 			engine.runTimeStep();
 			displayWorldData();
@@ -172,7 +172,7 @@ namespace CapstoneProject.GUI
 				 //if we werent interrupted, call the automatic run again.
 				 if (runAutomatically == true)
 				 {
-				 	updateGrid();
+				 	runTimeStep();
 				 	backgroundWorker2.RunWorkerAsync();
 				 }
 			}
@@ -232,20 +232,20 @@ namespace CapstoneProject.GUI
         private void resize(int length, int height)
         {
             //cells are 64 wide, or 54 for larger worlds
-            int tracker = 64;
+            int cellSize = 64;
             if (length > 14 || height > 10)
             {
-                tracker = 54;
+                cellSize = 54;
             }
             //if wider than 14 cells, widen the form
             if (length > 14)
             {
-                this.Size = new Size(380 + (length * (tracker)), this.Size.Height);
+                this.Size = new Size(380 + (length * cellSize), this.Size.Height);
             }
             //if taller than 10 cells, heighten the form
             if (height > 10)
             {
-                this.Size = new Size(this.Size.Width, 50 + (height * (tracker)));
+                this.Size = new Size(this.Size.Width, 50 + (height * cellSize));
             }
         }
 
