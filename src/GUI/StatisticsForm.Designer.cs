@@ -1,9 +1,7 @@
 using System;
-using System.Timers;
 using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Linq;
@@ -417,7 +415,7 @@ namespace CapstoneProject.GUI
             TBValues.Clear();
             TDValues.Clear();
             
-            ((FormContainer)this.MdiParent).worldData(ref timestep, ref ATPValues, ref ATBValues, ref ATFValues, ref TPValues,
+            container.worldData(ref timestep, ref ATPValues, ref ATBValues, ref ATFValues, ref TPValues,
                 ref TBValues, ref TDValues, ref BBTValues, ref DBTValues);
 
             Console.WriteLine("Data updated");
